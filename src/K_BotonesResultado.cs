@@ -17,7 +17,7 @@ using Boo.Lang;
 		public int scaledWidth;
 		public int scaledHeight;
 		public float imageRatio;
-		public k_LevelManager levelManager;
+		public k_LevelManagerwin levelManager;
 		public GameObject guiwatch;
 		public Transform cameramain;
 		public GameObject reklamgosterr;
@@ -320,16 +320,16 @@ using Boo.Lang;
 				if (this.tipoBoton == Boton.repetir)
 				{
 					Time.timeScale = (float)1;
-					k_LevelManager.gameEnded = false;
+					k_LevelManagerwin.gameEnded = false;
 					Application.LoadLevel(Application.loadedLevelName);
 				}
 				if (this.tipoBoton == Boton.siguiente)
 				{
 					Time.timeScale = (float)1;
-					k_LevelManager.gameEnded = false;
+					k_LevelManagerwin.gameEnded = false;
 					// The Boo runtime addition joins the prefix with nextLevel whatever its type.
 					// The loading scene then reads levelToLoad.
-					k_GameManager.levelToLoad = Boo.Lang.Runtime.RuntimeServices.op_Addition("level_", k_LevelManager.nextLevel);
+					k_GameManager.levelToLoad = Boo.Lang.Runtime.RuntimeServices.op_Addition("level_", k_LevelManagerwin.nextLevel);
 					SmoothFollow component1 = (SmoothFollow)((Component)this.cameramain).GetComponent(typeof(SmoothFollow));
 					Application.LoadLevel("loading");
 				}
@@ -358,7 +358,7 @@ using Boo.Lang;
 					if (this.tipoBoton == Boton.repetir)
 					{
 						this.reklamgosterr.SetActive(true);
-						k_LevelManager.gameEnded = false;
+						k_LevelManagerwin.gameEnded = false;
 						
 						// Each retry adds one to "carpma". GetInt returns 0 for a missing key, so
 						// the first retry stores 1.
@@ -373,8 +373,8 @@ using Boo.Lang;
 						continue;
 					}
 					this.reklamgosterr.SetActive(true);
-					k_LevelManager.gameEnded = false;
-					k_GameManager.levelToLoad = Boo.Lang.Runtime.RuntimeServices.op_Addition("level_", k_LevelManager.nextLevel);
+					k_LevelManagerwin.gameEnded = false;
+					k_GameManager.levelToLoad = Boo.Lang.Runtime.RuntimeServices.op_Addition("level_", k_LevelManagerwin.nextLevel);
 					
 					// Moving to the next level restarts "carpma" at 1, as the menu does.
 					PlayerPrefs.SetInt("carpma",1);
