@@ -159,7 +159,6 @@ namespace UnityEngine
 
 	public struct Color
 	{
-		public float r, g, b, a;
 		public static Color clear => new Color();
 	}
 
@@ -185,7 +184,7 @@ namespace UnityEngine
 		public static int width = 1280, height = 720;
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Stationary }
 
 	public struct Touch
 	{
