@@ -52,8 +52,8 @@ public static class Program
 			Engine.Frame(1 / 60f);
 			Input.touches = new Touch[0];
 			Input.mouseDown = false;
-			BuildLevel();
 		}
+		BuildLevel();
 	}
 
 	static int Command(string[] words)
