@@ -78,8 +78,7 @@ public class k_LevelManagerwin : MonoBehaviour
 			int num = result - 1;
 			if (num == 0)
 			{
-				// Stars are stored as the strings "1" to "3", not as ints. A later, worse run
-				// overwrites a better stored result.
+				// Stars are stored as the strings "1" to "3", not as ints.
 				PlayerPrefs.SetString("level1star", "3");
 			}
 			else if (num == 1)
@@ -186,6 +185,11 @@ public class k_LevelManagerwin : MonoBehaviour
 		else if (time >= timeFor2Stars)
 		{
 			int num2 = result - 1;
+			// A stored better result is kept: num2 -1 writes no key.
+			if (PlayerPrefs.GetString("level" + result + "star") == "3")
+			{
+				num2 = -1;
+			}
 			if (num2 == 0)
 			{
 				PlayerPrefs.SetString("level1star", "2");
@@ -291,6 +295,10 @@ public class k_LevelManagerwin : MonoBehaviour
 		else
 		{
 			int num3 = result - 1;
+			if (PlayerPrefs.GetString("level" + result + "star") == "2" || PlayerPrefs.GetString("level" + result + "star") == "3")
+			{
+				num3 = -1;
+			}
 			if (num3 == 0)
 			{
 				PlayerPrefs.SetString("level1star", "1");

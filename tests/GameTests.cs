@@ -181,6 +181,16 @@ public class LevelManagerwinTests : GameTest
 	}
 
 	[Theory]
+	[InlineData(30, 20, "3")]
+	[InlineData(30, 10, "3")]
+	[InlineData(20, 10, "2")]
+	public void SlowerReplayKeepsTheBestStars(int first, int second, string stars)
+	{
+		Run("load level_9", "win " + first, "load level_9", "win " + second);
+		Assert.Equal(stars, PlayerPrefs.GetString("level9star"));
+	}
+
+	[Theory]
 	[InlineData("eng", "Excellent!")]
 	[InlineData("tr", "MUKEMMEL!")]
 	public void MessageLanguageFollowsDil(string dil, string message)
