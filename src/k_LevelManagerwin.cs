@@ -70,6 +70,8 @@ public class k_LevelManagerwin : MonoBehaviour
 		// The branches are checked in order, so a time that meets both limits gets three stars.
 		// Example: time 30, timeFor3Stars 25, timeFor2Stars 15 gives three stars; time 20 gives
 		// two; time 10 gives one.
+		// A better stored result is kept: the branches below set their num to -1, which writes no key.
+		string storedStars = PlayerPrefs.GetString("level" + result + "star");
 		if (time >= timeFor3Stars)
 		{
 			// num is result minus one and the key uses num plus one, so scene number 5 writes
@@ -185,8 +187,7 @@ public class k_LevelManagerwin : MonoBehaviour
 		else if (time >= timeFor2Stars)
 		{
 			int num2 = result - 1;
-			// A stored better result is kept: num2 -1 writes no key.
-			if (PlayerPrefs.GetString("level" + result + "star") == "3")
+			if (storedStars == "3")
 			{
 				num2 = -1;
 			}
@@ -295,7 +296,7 @@ public class k_LevelManagerwin : MonoBehaviour
 		else
 		{
 			int num3 = result - 1;
-			if (PlayerPrefs.GetString("level" + result + "star") == "2" || PlayerPrefs.GetString("level" + result + "star") == "3")
+			if (storedStars == "2" || storedStars == "3")
 			{
 				num3 = -1;
 			}
