@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
 /// <summary>
 /// Places and sizes one on-screen button chosen by tipoBoton, and reacts to taps on it by loading a
 /// scene. Every size and position is a fraction of the current screen, so the layout follows the
@@ -327,9 +326,8 @@ using Boo.Lang;
 				{
 					Time.timeScale = (float)1;
 					k_LevelManagerwin.gameEnded = false;
-					// The Boo runtime addition joins the prefix with nextLevel whatever its type.
 					// The loading scene then reads levelToLoad.
-					k_GameManager.levelToLoad = Boo.Lang.Runtime.RuntimeServices.op_Addition("level_", k_LevelManagerwin.nextLevel);
+					k_GameManager.levelToLoad = "level_" + k_LevelManagerwin.nextLevel;
 					SmoothFollow component1 = (SmoothFollow)((Component)this.cameramain).GetComponent(typeof(SmoothFollow));
 					Application.LoadLevel("loading");
 				}
@@ -374,7 +372,7 @@ using Boo.Lang;
 					}
 					this.reklamgosterr.SetActive(true);
 					k_LevelManagerwin.gameEnded = false;
-					k_GameManager.levelToLoad = Boo.Lang.Runtime.RuntimeServices.op_Addition("level_", k_LevelManagerwin.nextLevel);
+					k_GameManager.levelToLoad = "level_" + k_LevelManagerwin.nextLevel;
 					
 					// Moving to the next level restarts "carpma" at 1, as the menu does.
 					PlayerPrefs.SetInt("carpma",1);
