@@ -85,7 +85,7 @@ using UnityEngine;
 				Rect xRect = base.GetComponent<GUITexture>().pixelInset;
 				xRect.x = x;
 				base.GetComponent<GUITexture>().pixelInset = xRect;
-				float y = (float)((int)(Screen.height / 2));
+				float y = Screen.height / 2;
 				Rect yRect = base.GetComponent<GUITexture>().pixelInset;
 				yRect.y = y;
 				base.GetComponent<GUITexture>().pixelInset = yRect;
@@ -104,11 +104,11 @@ using UnityEngine;
 				base.GetComponent<GUITexture>().pixelInset = heightRect;
 				// Pure integer arithmetic, with each term truncated separately. For 1280 wide this
 				// gives 640 - 320 = 320.
-				float x = (float)((int)(Screen.width / 2 - Screen.width / 4));
+				float x = Screen.width / 2 - Screen.width / 4;
 				Rect xRect = base.GetComponent<GUITexture>().pixelInset;
 				xRect.x = x;
 				base.GetComponent<GUITexture>().pixelInset = xRect;
-				float y = (float)((int)(Screen.height / 2 - Screen.height / 4));
+				float y = Screen.height / 2 - Screen.height / 4;
 				Rect yRect = base.GetComponent<GUITexture>().pixelInset;
 				yRect.y = y;
 				base.GetComponent<GUITexture>().pixelInset = yRect;
@@ -124,11 +124,11 @@ using UnityEngine;
 				heightRect.height = height;
 				base.GetComponent<GUITexture>().pixelInset = heightRect;
 				// For 1280 wide: 640 - 85 = 555. 1280 / 15 truncates from 85.33.
-				float x = (float)((int)(Screen.width / 2 - Screen.width / 15));
+				float x = Screen.width / 2 - Screen.width / 15;
 				Rect xRect = base.GetComponent<GUITexture>().pixelInset;
 				xRect.x = x;
 				base.GetComponent<GUITexture>().pixelInset = xRect;
-				float y = (float)((int)(Screen.height / 2 - Screen.height / 4));
+				float y = Screen.height / 2 - Screen.height / 4;
 				Rect yRect = base.GetComponent<GUITexture>().pixelInset;
 				yRect.y = y;
 				base.GetComponent<GUITexture>().pixelInset = yRect;
@@ -144,11 +144,11 @@ using UnityEngine;
 				heightRect.height = height;
 				base.GetComponent<GUITexture>().pixelInset = heightRect;
 				// Placed right of centre: 640 + 142 = 782 for 1280 wide.
-				float x = (float)((int)(Screen.width / 2 + Screen.width / 9));
+				float x = Screen.width / 2 + Screen.width / 9;
 				Rect xRect = base.GetComponent<GUITexture>().pixelInset;
 				xRect.x = x;
 				base.GetComponent<GUITexture>().pixelInset = xRect;
-				float y = (float)((int)(Screen.height / 2 - Screen.height / 4));
+				float y = Screen.height / 2 - Screen.height / 4;
 				Rect yRect = base.GetComponent<GUITexture>().pixelInset;
 				yRect.y = y;
 				base.GetComponent<GUITexture>().pixelInset = yRect;
@@ -164,11 +164,11 @@ using UnityEngine;
 				heightRect.height = height;
 				base.GetComponent<GUITexture>().pixelInset = heightRect;
 				// For 1280x720: x = 640 - 98 = 542 and y = 360 - 120 = 240.
-				float x = (float)((int)(Screen.width / 2 - Screen.width / 13));
+				float x = Screen.width / 2 - Screen.width / 13;
 				Rect xRect = base.GetComponent<GUITexture>().pixelInset;
 				xRect.x = x;
 				base.GetComponent<GUITexture>().pixelInset = xRect;
-				float y = (float)((int)(Screen.height / 2 - Screen.height / 6));
+				float y = Screen.height / 2 - Screen.height / 6;
 				Rect yRect = base.GetComponent<GUITexture>().pixelInset;
 				yRect.y = y;
 				base.GetComponent<GUITexture>().pixelInset = yRect;
@@ -263,9 +263,9 @@ using UnityEngine;
 				Rect heightRect = base.GetComponent<GUITexture>().pixelInset;
 				heightRect.height = height;
 				base.GetComponent<GUITexture>().pixelInset = heightRect;
-				int x = 2;
+				float x = 2f;
 				Rect xRect = base.GetComponent<GUITexture>().pixelInset;
-				xRect.x = (float)x;
+				xRect.x = x;
 				base.GetComponent<GUITexture>().pixelInset = xRect;
 				float y = (float)Screen.height - (float)Screen.width / 12f;
 				Rect yRect = base.GetComponent<GUITexture>().pixelInset;
@@ -312,23 +312,21 @@ using UnityEngine;
 				// is.
 				if (this.tipoBoton == Boton.menu)
 				{
-					Time.timeScale = (float)1;
-					SmoothFollow component = (SmoothFollow)((Component)this.cameramain).GetComponent(typeof(SmoothFollow));
+					Time.timeScale = 1f;
 					Application.LoadLevel("main_menu");
 				}
 				if (this.tipoBoton == Boton.repetir)
 				{
-					Time.timeScale = (float)1;
+					Time.timeScale = 1f;
 					k_LevelManagerwin.gameEnded = false;
 					Application.LoadLevel(Application.loadedLevelName);
 				}
 				if (this.tipoBoton == Boton.siguiente)
 				{
-					Time.timeScale = (float)1;
+					Time.timeScale = 1f;
 					k_LevelManagerwin.gameEnded = false;
 					// The loading scene then reads levelToLoad.
 					k_GameManager.levelToLoad = "level_" + k_LevelManagerwin.nextLevel;
-					SmoothFollow component1 = (SmoothFollow)((Component)this.cameramain).GetComponent(typeof(SmoothFollow));
 					Application.LoadLevel("loading");
 				}
 				return;
@@ -341,7 +339,7 @@ using UnityEngine;
 					Touch touch = touchArray[i];
 					// A touch counts only if it started this frame and lies over this texture.
 					// This stops a held finger from firing again every frame.
-					if (!base.GetComponent<GUITexture>().HitTest((Vector3)touch.position) || touch.phase != TouchPhase.Began)
+					if (!base.GetComponent<GUITexture>().HitTest(touch.position) || touch.phase != TouchPhase.Began)
 					{
 						continue;
 					}
