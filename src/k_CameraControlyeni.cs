@@ -18,16 +18,14 @@ using UnityEngine;
 				for (int i = 0; i < Input.touchCount; i++)
 				{
 					Touch touch = Input.touches[i];
-					if (touch.phase != TouchPhase.Began || !this.guitexture_camera.HitTest((Vector3)touch.position))
+					if (touch.phase != TouchPhase.Began || !this.guitexture_camera.HitTest(touch.position))
 					{
 						continue;
 					}
                     // degertik counts taps. 1 switches to the top view. 2 restores the chase view
                     // and resets the count to 0. Two taps in one frame each step the count.
-                    int degertik = this.degertik + 1;
-					int num = degertik;
-					this.degertik = degertik;
-					if (num != 1)
+                    this.degertik++;
+					if (this.degertik != 1)
 					{
 						if (this.degertik != 2)
 						{
@@ -35,11 +33,11 @@ using UnityEngine;
 						}
 						this.cameramain.active = true;
 						this.camerayukari.active = false;
-						SmoothFollow gameObject = (SmoothFollow)this.cameramain.GetComponent(typeof(SmoothFollow));
+						SmoothFollow smoothFollow = this.cameramain.GetComponent<SmoothFollow>();
 						// Restores fixed chase values, height 5.5 and distance 12, each time this
 						// view comes back.
-						gameObject.height = 5.5f;
-						gameObject.distance = 12f;
+						smoothFollow.height = 5.5f;
+						smoothFollow.distance = 12f;
 						this.degertik = 0;
 					}
 					else
