@@ -43,8 +43,4 @@ public class k_LevelManagerGAmeover : MonoBehaviour
 		GUIButtonNextLevel.SetActive(false);
 		lastik.SetActive(false);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

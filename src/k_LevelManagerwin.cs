@@ -18,7 +18,11 @@ public class k_LevelManagerwin : MonoBehaviour
 
 	public GUIText TimerLabel;
 
-	public int time;
+	/// <summary>
+	/// This 30 is only the value before Unity applies the serialized Inspector value, which
+	/// replaces it on a placed component.
+	/// </summary>
+	public int time = 30;
 
 	public int timeFor3Stars;
 
@@ -37,15 +41,6 @@ public class k_LevelManagerwin : MonoBehaviour
 
 	[NonSerialized]
 	public static bool gameEnded;
-
-	/// <summary>
-	/// This 30 is only the value before Unity applies the serialized Inspector value, which
-	/// replaces it on a placed component.
-	/// </summary>
-	public k_LevelManagerwin()
-	{
-		time = 30;
-	}
 
 	/// <summary>
 	/// Win runs once from Start. It switches off gameplay objects and shows the results panel, then
@@ -555,12 +550,6 @@ public class k_LevelManagerwin : MonoBehaviour
 	{
 		// The scene name must have the form prefix_number, for example "Level_5" gives "5". A name
 		// without an underscore throws an index error here.
-		string[] array = name.Split("_"[0]);
-		string result = array[1];
-		return result;
-	}
-
-	public virtual void Main()
-	{
+		return name.Split('_')[1];
 	}
 }

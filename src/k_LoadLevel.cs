@@ -12,8 +12,4 @@ public class k_LoadLevel : MonoBehaviour
 		// scene name known to the build.
 		Application.LoadLevel(k_GameManager.levelToLoad);
 	}
-
-	public virtual void Main()
-	{
-	}
 }
