@@ -56,113 +56,114 @@ public class k_LevelManagerwin : MonoBehaviour
 		GUIResults.SetActive(true);
 		levelmaneegerr2.SetActive(false);
 		// int.Parse throws if the part after the first underscore is not a plain integer. Example:
-		// scene "Level_5" gives result 5 and nextLevel 6.
-		int result = int.Parse(LevelId(Application.loadedLevelName));
-		nextLevel = result + 1;
+		// scene "Level_5" gives level 5 and nextLevel 6.
+		int level = int.Parse(LevelId(Application.loadedLevelName));
+		nextLevel = level + 1;
 		// nextLevel and gameEnded are static, so they stay set after this scene unloads and can be
 		// read by the next one.
 		gameEnded = true;
 		// The branches are checked in order, so a time that meets both limits gets three stars.
 		// Example: time 30, timeFor3Stars 25, timeFor2Stars 15 gives three stars; time 20 gives
 		// two; time 10 gives one.
-		// A better stored result is kept: the branches below set their num to -1, which writes no key.
-		string storedStars = PlayerPrefs.GetString("level" + result + "star");
+		// A better stored star count is kept: the branches below set their levelIndex to -1, which
+		// writes no key.
+		string storedStars = PlayerPrefs.GetString("level" + level + "star");
 		if (time >= timeFor3Stars)
 		{
-			// num is result minus one and the key uses num plus one, so scene number 5 writes
-			// "level5star". Only scene numbers 1 to 23 write a star key; any other number writes
+			// levelIndex is level minus one and the key uses levelIndex plus one, so scene number 5
+			// writes "level5star". Only scene numbers 1 to 23 write a star key; any other number writes
 			// nothing but still shows the stars and message.
-			int num = result - 1;
-			if (num == 0)
+			int levelIndex = level - 1;
+			if (levelIndex == 0)
 			{
 				// Stars are stored as the strings "1" to "3", not as ints.
 				PlayerPrefs.SetString("level1star", "3");
 			}
-			else if (num == 1)
+			else if (levelIndex == 1)
 			{
 				PlayerPrefs.SetString("level2star", "3");
 			}
-			else if (num == 2)
+			else if (levelIndex == 2)
 			{
 				PlayerPrefs.SetString("level3star", "3");
 			}
-			else if (num == 3)
+			else if (levelIndex == 3)
 			{
 				PlayerPrefs.SetString("level4star", "3");
 			}
-			else if (num == 4)
+			else if (levelIndex == 4)
 			{
 				PlayerPrefs.SetString("level5star", "3");
 			}
-			else if (num == 5)
+			else if (levelIndex == 5)
 			{
 				PlayerPrefs.SetString("level6star", "3");
 			}
-			else if (num == 6)
+			else if (levelIndex == 6)
 			{
 				PlayerPrefs.SetString("level7star", "3");
 			}
-			else if (num == 7)
+			else if (levelIndex == 7)
 			{
 				PlayerPrefs.SetString("level8star", "3");
 			}
-			else if (num == 8)
+			else if (levelIndex == 8)
 			{
 				PlayerPrefs.SetString("level9star", "3");
 			}
-			else if (num == 9)
+			else if (levelIndex == 9)
 			{
 				PlayerPrefs.SetString("level10star", "3");
 			}
-			else if (num == 10)
+			else if (levelIndex == 10)
 			{
 				PlayerPrefs.SetString("level11star", "3");
 			}
-			else if (num == 11)
+			else if (levelIndex == 11)
 			{
 				PlayerPrefs.SetString("level12star", "3");
 			}
-			else if (num == 12)
+			else if (levelIndex == 12)
 			{
 				PlayerPrefs.SetString("level13star", "3");
 			}
-			else if (num == 13)
+			else if (levelIndex == 13)
 			{
 				PlayerPrefs.SetString("level14star", "3");
 			}
-			else if (num == 14)
+			else if (levelIndex == 14)
 			{
 				PlayerPrefs.SetString("level15star", "3");
 			}
-			else if (num == 15)
+			else if (levelIndex == 15)
 			{
 				PlayerPrefs.SetString("level16star", "3");
 			}
-			else if (num == 16)
+			else if (levelIndex == 16)
 			{
 				PlayerPrefs.SetString("level17star", "3");
 			}
-			else if (num == 17)
+			else if (levelIndex == 17)
 			{
 				PlayerPrefs.SetString("level18star", "3");
 			}
-			else if (num == 18)
+			else if (levelIndex == 18)
 			{
 				PlayerPrefs.SetString("level19star", "3");
 			}
-			else if (num == 19)
+			else if (levelIndex == 19)
 			{
 				PlayerPrefs.SetString("level20star", "3");
 			}
-			else if (num == 20)
+			else if (levelIndex == 20)
 			{
 				PlayerPrefs.SetString("level21star", "3");
 			}
-			else if (num == 21)
+			else if (levelIndex == 21)
 			{
 				PlayerPrefs.SetString("level22star", "3");
 			}
-			else if (num == 22)
+			else if (levelIndex == 22)
 			{
 				PlayerPrefs.SetString("level23star", "3");
 			}
@@ -181,100 +182,100 @@ public class k_LevelManagerwin : MonoBehaviour
 		}
 		else if (time >= timeFor2Stars)
 		{
-			int num2 = result - 1;
+			int levelIndex = level - 1;
 			if (storedStars == "3")
 			{
-				num2 = -1;
+				levelIndex = -1;
 			}
-			if (num2 == 0)
+			if (levelIndex == 0)
 			{
 				PlayerPrefs.SetString("level1star", "2");
 			}
-			else if (num2 == 1)
+			else if (levelIndex == 1)
 			{
 				PlayerPrefs.SetString("level2star", "2");
 			}
-			else if (num2 == 2)
+			else if (levelIndex == 2)
 			{
 				PlayerPrefs.SetString("level3star", "2");
 			}
-			else if (num2 == 3)
+			else if (levelIndex == 3)
 			{
 				PlayerPrefs.SetString("level4star", "2");
 			}
-			else if (num2 == 4)
+			else if (levelIndex == 4)
 			{
 				PlayerPrefs.SetString("level5star", "2");
 			}
-			else if (num2 == 5)
+			else if (levelIndex == 5)
 			{
 				PlayerPrefs.SetString("level6star", "2");
 			}
-			else if (num2 == 6)
+			else if (levelIndex == 6)
 			{
 				PlayerPrefs.SetString("level7star", "2");
 			}
-			else if (num2 == 7)
+			else if (levelIndex == 7)
 			{
 				PlayerPrefs.SetString("level8star", "2");
 			}
-			else if (num2 == 8)
+			else if (levelIndex == 8)
 			{
 				PlayerPrefs.SetString("level9star", "2");
 			}
-			else if (num2 == 9)
+			else if (levelIndex == 9)
 			{
 				PlayerPrefs.SetString("level10star", "2");
 			}
-			else if (num2 == 10)
+			else if (levelIndex == 10)
 			{
 				PlayerPrefs.SetString("level11star", "2");
 			}
-			else if (num2 == 11)
+			else if (levelIndex == 11)
 			{
 				PlayerPrefs.SetString("level12star", "2");
 			}
-			else if (num2 == 12)
+			else if (levelIndex == 12)
 			{
 				PlayerPrefs.SetString("level13star", "2");
 			}
-			else if (num2 == 13)
+			else if (levelIndex == 13)
 			{
 				PlayerPrefs.SetString("level14star", "2");
 			}
-			else if (num2 == 14)
+			else if (levelIndex == 14)
 			{
 				PlayerPrefs.SetString("level15star", "2");
 			}
-			else if (num2 == 15)
+			else if (levelIndex == 15)
 			{
 				PlayerPrefs.SetString("level16star", "2");
 			}
-			else if (num2 == 16)
+			else if (levelIndex == 16)
 			{
 				PlayerPrefs.SetString("level17star", "2");
 			}
-			else if (num2 == 17)
+			else if (levelIndex == 17)
 			{
 				PlayerPrefs.SetString("level18star", "2");
 			}
-			else if (num2 == 18)
+			else if (levelIndex == 18)
 			{
 				PlayerPrefs.SetString("level19star", "2");
 			}
-			else if (num2 == 19)
+			else if (levelIndex == 19)
 			{
 				PlayerPrefs.SetString("level20star", "2");
 			}
-			else if (num2 == 20)
+			else if (levelIndex == 20)
 			{
 				PlayerPrefs.SetString("level21star", "2");
 			}
-			else if (num2 == 21)
+			else if (levelIndex == 21)
 			{
 				PlayerPrefs.SetString("level22star", "2");
 			}
-			else if (num2 == 22)
+			else if (levelIndex == 22)
 			{
 				PlayerPrefs.SetString("level23star", "2");
 			}
@@ -290,100 +291,100 @@ public class k_LevelManagerwin : MonoBehaviour
 		}
 		else
 		{
-			int num3 = result - 1;
+			int levelIndex = level - 1;
 			if (storedStars == "2" || storedStars == "3")
 			{
-				num3 = -1;
+				levelIndex = -1;
 			}
-			if (num3 == 0)
+			if (levelIndex == 0)
 			{
 				PlayerPrefs.SetString("level1star", "1");
 			}
-			else if (num3 == 1)
+			else if (levelIndex == 1)
 			{
 				PlayerPrefs.SetString("level2star", "1");
 			}
-			else if (num3 == 2)
+			else if (levelIndex == 2)
 			{
 				PlayerPrefs.SetString("level3star", "1");
 			}
-			else if (num3 == 3)
+			else if (levelIndex == 3)
 			{
 				PlayerPrefs.SetString("level4star", "1");
 			}
-			else if (num3 == 4)
+			else if (levelIndex == 4)
 			{
 				PlayerPrefs.SetString("level5star", "1");
 			}
-			else if (num3 == 5)
+			else if (levelIndex == 5)
 			{
 				PlayerPrefs.SetString("level6star", "1");
 			}
-			else if (num3 == 6)
+			else if (levelIndex == 6)
 			{
 				PlayerPrefs.SetString("level7star", "1");
 			}
-			else if (num3 == 7)
+			else if (levelIndex == 7)
 			{
 				PlayerPrefs.SetString("level8star", "1");
 			}
-			else if (num3 == 8)
+			else if (levelIndex == 8)
 			{
 				PlayerPrefs.SetString("level9star", "1");
 			}
-			else if (num3 == 9)
+			else if (levelIndex == 9)
 			{
 				PlayerPrefs.SetString("level10star", "1");
 			}
-			else if (num3 == 10)
+			else if (levelIndex == 10)
 			{
 				PlayerPrefs.SetString("level11star", "1");
 			}
-			else if (num3 == 11)
+			else if (levelIndex == 11)
 			{
 				PlayerPrefs.SetString("level12star", "1");
 			}
-			else if (num3 == 12)
+			else if (levelIndex == 12)
 			{
 				PlayerPrefs.SetString("level13star", "1");
 			}
-			else if (num3 == 13)
+			else if (levelIndex == 13)
 			{
 				PlayerPrefs.SetString("level14star", "1");
 			}
-			else if (num3 == 14)
+			else if (levelIndex == 14)
 			{
 				PlayerPrefs.SetString("level15star", "1");
 			}
-			else if (num3 == 15)
+			else if (levelIndex == 15)
 			{
 				PlayerPrefs.SetString("level16star", "1");
 			}
-			else if (num3 == 16)
+			else if (levelIndex == 16)
 			{
 				PlayerPrefs.SetString("level17star", "1");
 			}
-			else if (num3 == 17)
+			else if (levelIndex == 17)
 			{
 				PlayerPrefs.SetString("level18star", "1");
 			}
-			else if (num3 == 18)
+			else if (levelIndex == 18)
 			{
 				PlayerPrefs.SetString("level19star", "1");
 			}
-			else if (num3 == 19)
+			else if (levelIndex == 19)
 			{
 				PlayerPrefs.SetString("level20star", "1");
 			}
-			else if (num3 == 20)
+			else if (levelIndex == 20)
 			{
 				PlayerPrefs.SetString("level21star", "1");
 			}
-			else if (num3 == 21)
+			else if (levelIndex == 21)
 			{
 				PlayerPrefs.SetString("level22star", "1");
 			}
-			else if (num3 == 22)
+			else if (levelIndex == 22)
 			{
 				PlayerPrefs.SetString("level23star", "1");
 			}
@@ -414,124 +415,124 @@ public class k_LevelManagerwin : MonoBehaviour
 		}
 		else
 		{
-			// num4 equals the finished scene number, and the key written is one higher. Example:
-			// finishing scene 5 writes "level6" as "unlocked". Only num4 from 0 to 22 unlocks
-			// anything; the last key is "level23".
-			int num4 = nextLevel - 1;
-			if (num4 == 0)
+			// finishedLevel equals the finished scene number, and the key written is one higher.
+			// Example: finishing scene 5 writes "level6" as "unlocked". Only finishedLevel from 0 to 22
+			// unlocks anything; the last key is "level23".
+			int finishedLevel = nextLevel - 1;
+			if (finishedLevel == 0)
 			{
 				PlayerPrefs.SetString("level1", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 1)
+			if (finishedLevel == 1)
 			{
 				PlayerPrefs.SetString("level2", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 2)
+			if (finishedLevel == 2)
 			{
 				PlayerPrefs.SetString("level3", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 3)
+			if (finishedLevel == 3)
 			{
 				PlayerPrefs.SetString("level4", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 4)
+			if (finishedLevel == 4)
 			{
 				PlayerPrefs.SetString("level5", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 5)
+			if (finishedLevel == 5)
 			{
 				PlayerPrefs.SetString("level6", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 6)
+			if (finishedLevel == 6)
 			{
 				PlayerPrefs.SetString("level7", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 7)
+			if (finishedLevel == 7)
 			{
 				PlayerPrefs.SetString("level8", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 8)
+			if (finishedLevel == 8)
 			{
 				PlayerPrefs.SetString("level9", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 9)
+			if (finishedLevel == 9)
 			{
 				PlayerPrefs.SetString("level10", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 10)
+			if (finishedLevel == 10)
 			{
 				PlayerPrefs.SetString("level11", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 11)
+			if (finishedLevel == 11)
 			{
 				PlayerPrefs.SetString("level12", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 12)
+			if (finishedLevel == 12)
 			{
 				PlayerPrefs.SetString("level13", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 13)
+			if (finishedLevel == 13)
 			{
 				PlayerPrefs.SetString("level14", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 14)
+			if (finishedLevel == 14)
 			{
 				PlayerPrefs.SetString("level15", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 15)
+			if (finishedLevel == 15)
 			{
 				PlayerPrefs.SetString("level16", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 16)
+			if (finishedLevel == 16)
 			{
 				PlayerPrefs.SetString("level17", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 17)
+			if (finishedLevel == 17)
 			{
 				PlayerPrefs.SetString("level18", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 18)
+			if (finishedLevel == 18)
 			{
 				PlayerPrefs.SetString("level19", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 19)
+			if (finishedLevel == 19)
 			{
 				PlayerPrefs.SetString("level20", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 20)
+			if (finishedLevel == 20)
 			{
 				PlayerPrefs.SetString("level21", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 21)
+			if (finishedLevel == 21)
 			{
 				PlayerPrefs.SetString("level22", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
-			if (num4 == 22)
+			if (finishedLevel == 22)
 			{
 				PlayerPrefs.SetString("level23", "unlocked");
-				Debug.Log(num4);
+				Debug.Log(finishedLevel);
 			}
 		}
 	}
