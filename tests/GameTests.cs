@@ -32,7 +32,7 @@ public abstract class GameTest
 	protected static string Label() => Find("resultLabel").GetComponent<GUIText>().text;
 }
 
-public class JobTests : GameTest
+public class ScreenTests : GameTest
 {
 	[Fact]
 	public void EveryButtonKindIsSizedAndPlaced()
